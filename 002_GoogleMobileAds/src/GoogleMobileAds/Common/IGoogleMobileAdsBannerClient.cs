@@ -1,0 +1,16 @@
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	internal interface IGoogleMobileAdsBannerClient
+	{
+		/// <summary>
+		/// Placement is limited to the six AdPosition anchors.
+		/// </summary>
+		void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position);
+		void LoadAd(AdRequest request);
+		void ShowBannerView();
+		void HideBannerView();
+		void DestroyBannerView();
+	}
+}

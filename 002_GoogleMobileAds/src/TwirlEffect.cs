@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[ExecuteInEditMode]
+[AddComponentMenu ("Image Effects/Twirl")]
+public class TwirlEffect : ImageEffectBase {
+	/// <summary>
+	/// The default radius is the only difference from VortexEffect, which uses 0.4.
+	/// </summary>
+	public Vector2 radius = new Vector2(0.3f,0.3f);
+	public float angle = 50;
+	public Vector2 center = new Vector2(0.5f,0.5f);
+	
+	// Called by the camera to apply the image effect
+	void OnRenderImage (RenderTexture source, RenderTexture destination)  {
+		ImageEffects.RenderDistortion(material, source, destination, angle, center, radius);
+	}
+}

@@ -1,0 +1,5 @@
+using System;
+using UnityEngine;
+using ChartboostSDK;
+using GoogleMobileAds.Api;
+using Random = UnityEngine.Random;
