@@ -60,7 +60,7 @@ public class GameController : MonoBehaviour {
 		GameHUdTicket.SetActive(false);
 		GamePauseBool = true;
 		GameObject.Find("Motorcycle").GetComponent<MotorGUI>().enabled = false;
-		gameObject.AddComponent("HayAzpp");
+		gameObject.AddComponent("HayCaLL");
 	}
 
 
@@ -121,6 +121,7 @@ public class GameController : MonoBehaviour {
 	}
 	
 	void GOStart () {
+		GameObject.Find("CountDown").GetComponent<UILabel>().text = string.Empty;
 		GameHUdTicket.SetActive(true);
 		CounterBool = true;
 	}
@@ -136,7 +137,6 @@ public class GameController : MonoBehaviour {
 		if(CounterTime <= 0) {
 			CountDown.text = "GO";
 			Invoke("GOStart",1);
-			CountDown.text = string.Empty;
 		}
 	}
 	

@@ -24,6 +24,8 @@ public class GameController1 : MonoBehaviour {
 	
 	public float Distance;
 	
+	Vector3 startPosition;
+	
 	
 	
 	
@@ -44,6 +46,8 @@ public class GameController1 : MonoBehaviour {
 		clockObject = GameObject.Find("ClockLabel");
 		
 	
+		
+		startPosition = Player.transform.position;
 		
 		// Cash at race start. PlayerData subtracts this snapshot to show what this race earned.
 		cashEarned = PlayerPrefs.GetInt("cashColleted");
@@ -98,6 +102,6 @@ public class GameController1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
+		Distance = Vector3.Distance(startPosition, Player.transform.position);
 	}
 }

@@ -13,12 +13,13 @@ public class LoaderActivity : MonoBehaviour
 		Handheld.StartActivityIndicator();
 		// Yielding even zero seconds lets the spinner start a frame before the level load.
 		yield return new WaitForSeconds(0f);
-		Application.LoadLevel(string.Empty);
+		Application.LoadLevel("GameScene");
 		yield break;
 	}
 
 	private void SelctionButton()
 	{
+		base.StartCoroutine(this.Load());
 	}
 
 	private void Update()

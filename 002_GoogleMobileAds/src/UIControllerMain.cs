@@ -11,22 +11,23 @@ public class UIControllerMain : MonoBehaviour
 	
 	public void PlayButton ()
 	{
+		Play ();
 	}
 
 	public void SoundOn(){
-		
+		GameObject.Find ("AudioController").GetComponent<AudioController> ().SoundONN ();
 	}
 
 	public void SoundOff(){
-
+		GameObject.Find ("AudioController").GetComponent<AudioController> ().SoundOFF ();
 	}
 
 	public void MusicOn(){
-
+		GameObject.Find ("Main Camera").GetComponent<PlayAudio> ().PlayBG ();
 	}
 
 	public void MusicOff(){
-
+		GameObject.Find ("Main Camera").GetComponent<PlayAudio> ().StopAudioPlay ();
 	}
 	public void Exit ()
 	{

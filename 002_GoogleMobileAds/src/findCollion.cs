@@ -71,7 +71,7 @@ public class FindCollion : MonoBehaviour {
 			if (GameObject.Find ("Tallguy-on-honda-cbr_animated-FBX")) {
 				GameObject.Find ("Tallguy-on-honda-cbr_animated-FBX").GetComponent<player2Animations> ().dropMehere ();
 			}
-			Player.GetComponent<SmoothFollowPlayer> ().enabled = false;
+			Player.GetComponent<FollowPlayer> ().enabled = false;
 			Invoke ("SetRoot", 3);
 		}
 		// resetHealth ignores further contacts until ResetBar runs 2 seconds later, so one bump
