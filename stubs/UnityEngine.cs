@@ -280,9 +280,14 @@ namespace UnityEngine
 				.FirstOrDefault (m => m.Name == methodName && m.GetParameters ().Length == args.Length);
 			if (method == null || !c)
 				return;
-			object result = method.Invoke (c, args);
-			if (result is IEnumerator)
-				Resume ((MonoBehaviour)c, (IEnumerator)result);
+			try {
+				object result = method.Invoke (c, args);
+				if (result is IEnumerator)
+					Resume ((MonoBehaviour)c, (IEnumerator)result);
+			} catch (TargetInvocationException e) {
+				// As the engine does, a script's exception is logged and the frame goes on.
+				Debug.Log (e.InnerException.GetType ().Name + ": " + e.InnerException.Message + " in " + c.GetType ().Name + "." + methodName);
+			}
 		}
 
 		internal static void Later (float time, MonoBehaviour owner, Action action)

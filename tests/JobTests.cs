@@ -226,6 +226,8 @@ public class JobTests
 		float z = Find ("Motorcycle").transform.position.z;
 		Assert.Equal (z - 6, Find ("Main Camera").transform.position.z, 3);
 		Assert.Equal (z + 3, Find ("Ai1").transform.position.z, 3);
+		Transform camera = Find ("Main Camera").transform;
+		Assert.Equal (0, (camera.rotation * Vector3.forward - (Find ("Motorcycle").transform.position - camera.position).normalized).magnitude, 1);
 		Do ("click Player PressBreak", "wait 0.1");
 		Assert.Equal (0.9f, Part<MotorControl> ("Motorcycle").accel, 3);
 		Do ("click Player PressBreakReturn", "touch up", "tilt 0", "wait 0.1");
