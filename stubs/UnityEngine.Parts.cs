@@ -11,14 +11,14 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		internal List<Transform> children = new List<Transform> ();
-		Transform up_;
+		Transform parentTransform;
 
 		public Transform parent {
-			get { return up_; }
+			get { return parentTransform; }
 			set {
-				if (up_ != null)
-					up_.children.Remove (this);
-				up_ = value;
+				if (parentTransform != null)
+					parentTransform.children.Remove (this);
+				parentTransform = value;
 				if (value != null)
 					value.children.Add (this);
 			}
@@ -56,7 +56,7 @@ namespace UnityEngine
 
 	public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force = 0, Acceleration = 5 }
 
 	public class Rigidbody : Component
 	{
@@ -286,7 +286,7 @@ namespace UnityEngine
 		public static void Log (object message) { Console.WriteLine (message); }
 	}
 
-	public enum AndroidActivityIndicatorStyle { DontShow = -1, Large = 0, InversedLarge = 1, Small = 2, InversedSmall = 3 }
+	public enum AndroidActivityIndicatorStyle { Large = 0, Small = 2 }
 
 	public static class Handheld
 	{
