@@ -60,17 +60,20 @@ public static class Program
 			Console.WriteLine (string.Join (", ", PlayerPrefs.values.Select (p => p.Key + "=" + p.Value)));
 			break;
 		case "show":
-			if (Known (rest))
-				Show (Find (rest));
+			GameObject shown = Known (rest);
+			if (shown)
+				Show (shown);
 			break;
 		case "click":
-			if (Known (named))
-				Find (named).SendMessage (last);
+			GameObject clicked = Known (named);
+			if (clicked)
+				clicked.SendMessage (last);
 			break;
 		case "hit":
 			// OBJECT is one word; OTHER is the rest of the line.
-			if (Known (words [1]) && Known (string.Join (" ", words.Skip (2))))
-				Engine.Contact (Find (words [1]), Find (string.Join (" ", words.Skip (2))));
+			GameObject touched = Known (words [1]), other = Known (string.Join (" ", words.Skip (2)));
+			if (touched && other)
+				Engine.Contact (touched, other);
 			break;
 		case "":
 			break;
@@ -80,11 +83,15 @@ public static class Program
 		}
 	}
 
-	static bool Known (string name)
+	/// <summary>
+	/// The object of that name, or null after a line saying there is none.
+	/// </summary>
+	static GameObject Known (string name)
 	{
-		if (!Find (name))
+		GameObject found = Find (name);
+		if (!found)
 			Console.WriteLine ("no object named \"" + name + "\" in " + Application.loadedLevelName);
-		return Find (name);
+		return found;
 	}
 
 	static float Number (string text)

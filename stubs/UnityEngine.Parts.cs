@@ -2,7 +2,6 @@
 // maths that the game's scripts use. Physics queries, rendering and the GUI do nothing.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
