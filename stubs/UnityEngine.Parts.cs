@@ -41,6 +41,12 @@ namespace UnityEngine
 			Rotate (eulers.x, eulers.y, eulers.z);
 		}
 
+		public void Rotate (Vector3 eulers, Space relativeTo)
+		{
+			// About the world's axes: the scripts pass only Space.World.
+			rotation = Quaternion.Euler (eulers.x, eulers.y, eulers.z) * rotation;
+		}
+
 		public void LookAt (Vector3 worldPosition, Vector3 worldUp)
 		{
 			Vector3 f = (worldPosition - position).normalized;
@@ -52,6 +58,8 @@ namespace UnityEngine
 			LookAt (target.position, Vector3.up);
 		}
 	}
+
+	public enum Space { World = 0 }
 
 	public enum RigidbodyConstraints { None = 0, FreezeAll = 126 }
 

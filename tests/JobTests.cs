@@ -212,7 +212,7 @@ public class JobTests
 		Assert.Equal (RigidbodyConstraints.None, Part<Rigidbody> ("Motorcycle").constraints);
 		Assert.True (Part<Rigidbody> ("Motorcycle").useGravity && Part<MotorControl> ("Motorcycle").enabled);
 		Assert.Equal ("Ride", Clip ("Fatguy-on-harley_animated-FBX"));
-		Assert.Equal ("" + Mathf.Floor (Time.time * 25), Label ("ClockLabel"));
+		Assert.Equal ("102", Label ("ClockLabel"));
 	}
 
 	[Fact]
@@ -354,9 +354,11 @@ public class JobTests
 		Assert.True (Shown ("ResumeCountDown") && !Shown ("PausePanel"));
 		Do ("wait 0.2");
 		Assert.True (Part<MotorControl> ("Motorcycle").enabled && Part<Clock> ("ClockLabel").enabled);
+		Assert.InRange (int.Parse (Label ("ClockLabel")), int.Parse (clock), int.Parse (clock) + 5);
 		Assert.Equal (RigidbodyConstraints.None, Part<Rigidbody> ("Motorcycle").constraints);
-		Do ("click GameController Retry");
+		Do ("click GameController Retry", "wait 1");
 		Assert.Equal ("GameScene", Application.loadedLevelName);
+		Assert.InRange (int.Parse (Label ("ClockLabel")), 0, 25);
 		Do ("click GameController Menu");
 		Assert.Equal ("mainScene", Application.loadedLevelName);
 	}
@@ -496,6 +498,7 @@ public class JobTests
 		Assert.Equal (2, Part<Rigidbody> ("KeyboardBike").drag);
 		Assert.Equal (348, Find ("KeyboardBike").transform.eulerAngles.z, 1);
 		Assert.True (Find ("KeyboardBike").transform.eulerAngles.y > 0);
+		Assert.Equal (0, Find ("KeyboardBike").transform.TransformDirection (Vector3.forward).y, 3);
 		Do ("key Gas up", "key Brake up", "wait 0.1");
 		Assert.Equal (0, Part<Rigidbody> ("KeyboardBike").drag);
 	}

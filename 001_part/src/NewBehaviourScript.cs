@@ -64,7 +64,7 @@ public class NewBehaviourScript : MonoBehaviour
         // spin in place.
         if (Input.GetAxis("X") != 0)
             if (!(this.rigidbody.velocity.magnitude <= this.speed / 100))
-                this.transform.Rotate(this.transform.up * Input.GetAxis("X") * this.steer);
+                this.transform.Rotate(Vector3.up * Input.GetAxis("X") * this.steer, Space.World);
     }
 
     public virtual void Main()

@@ -15,7 +15,7 @@ public class GameController1 : MonoBehaviour {
 	
 	
 	
-	private float startTime = Time.time;
+	private float startTime;
 	
 	private float currentTime;
 	
@@ -47,6 +47,7 @@ public class GameController1 : MonoBehaviour {
 		
 	
 		
+		startTime = Time.time;
 		startPosition = Player.transform.position;
 		
 		// Cash at race start. PlayerData subtracts this snapshot to show what this race earned.
