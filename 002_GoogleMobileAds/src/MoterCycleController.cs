@@ -41,11 +41,11 @@ public class MoterCycleController : MonoBehaviour
 		// spawn no duplicates.
 		if (!GameObject.Find("Ai1") && !GameObject.Find("Ai1(Clone)"))
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate(this.Ai1, this.Ai1.transform.position, this.Ai1.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.Ai1, this.Ai1.transform.position, this.Ai1.transform.rotation);
 		}
 		if (!GameObject.Find("Ai2") && !GameObject.Find("Ai2(Clone)"))
 		{
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(this.Ai2, this.Ai2.transform.position, this.Ai2.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.Ai2, this.Ai2.transform.position, this.Ai2.transform.rotation);
 		}
 		Debug.Log("dssdsadasdsadasdsadasdasads");
 	}

@@ -24,7 +24,6 @@ public class FindCollion : MonoBehaviour {
 		/// </summary>
 		void DropMe(){
 		GameObject motorCycle = GameObject.Find ("Motorcycle");
-		GameObject Player = GameObject.Find ("Main Camera");
 		motorCycle.GetComponent<MotorControl> ().enabled = false;
 		motorCycle.GetComponent<MotorAnimation>().enabled = false;
 		motorCycle.GetComponent<Rigidbody> ().useGravity = true;
@@ -57,11 +56,10 @@ public class FindCollion : MonoBehaviour {
 		// An obstacle ends the game regardless of remaining health.
 		if (col.gameObject.tag == "huddle") {
 			GameObject motorCycle = GameObject.Find ("Motorcycle");
-			GameObject Player = GameObject.Find ("Main Camera");
-			GameObject instance = GameObject.Find ("ClockLabel");
+			GameObject mainCamera = GameObject.Find ("Main Camera");
 			motorCycle.GetComponent<MotorControl> ().enabled = false;
 			motorCycle.GetComponent<MotorAnimation>().enabled = false;
-			Player.GetComponent<PlayAudio>().StopAudioPlay();
+			mainCamera.GetComponent<PlayAudio>().StopAudioPlay();
 			motorCycle.GetComponent<AudioSource> ().enabled = false;
 			UI.SetActive(false);
 		
@@ -71,7 +69,7 @@ public class FindCollion : MonoBehaviour {
 			if (GameObject.Find ("Tallguy-on-honda-cbr_animated-FBX")) {
 				GameObject.Find ("Tallguy-on-honda-cbr_animated-FBX").GetComponent<player2Animations> ().dropMehere ();
 			}
-			Player.GetComponent<FollowPlayer> ().enabled = false;
+			mainCamera.GetComponent<FollowPlayer> ().enabled = false;
 			Invoke ("SetRoot", 3);
 		}
 		// resetHealth ignores further contacts until ResetBar runs 2 seconds later, so one bump

@@ -29,8 +29,7 @@ public class punchScript : MonoBehaviour {
 			Once = true;
 			punchAi();
 			// Throws if no object named "Motorcycle" exists or it lacks FindCollion.
-			GameObject Max = GameObject.Find ("Motorcycle");
-			Max.GetComponent<FindCollion> ().findCollision ();
+			GameObject.Find ("Motorcycle").GetComponent<FindCollion> ().findCollision ();
 		}
 	
 	}
