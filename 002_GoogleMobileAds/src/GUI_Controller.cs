@@ -62,8 +62,8 @@ public class GUI_Controller : MonoBehaviour {
 	}
 		void OnGUI () {
 			// Maps the 1024 by 768 layout onto the real screen size.
-			scale.x = (float)Screen.width/originalWidth;
-			scale.y = (float)Screen.height/originalHeight;
+			scale.x = Screen.width/originalWidth;
+			scale.y = Screen.height/originalHeight;
 			scale.z =1;
 			Matrix4x4 svMat = GUI.matrix; // save current matrix
 			// substitute matrix - only scale is altered from standard
